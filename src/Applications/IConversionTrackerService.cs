@@ -1,0 +1,14 @@
+namespace CampaignEditor.Applications
+{
+    /// <summary>
+    /// コンバージョン トラッカーのサービス
+    /// </summary>
+    public interface IConversionTrackerService
+    {
+        /// <summary>
+        /// sitelink用のコンバージョントラッカー取得
+        /// </summary>
+        /// <returns></returns>
+        bool HasConversionTracker();
+    }
+}
