@@ -1,7 +1,6 @@
 using CampaignEditor.Data;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Services;
-using CampaignEditor.Types;
 
 namespace CampaignEditor.Applications
 {
