@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 
 namespace CampaignEditor.Models.Services
@@ -32,7 +31,7 @@ namespace CampaignEditor.Models.Services
         public void ErrorServiceCall(IMethodCallMessage callMessage, Exception ex)
         {
             // MethodBase.Invoke wraps the service's own exception.
-            var error = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+            var error = ex.InnerException ?? ex;
             Trace.TraceError("{0}.{1}: {2}", callMessage.MethodBase.DeclaringType?.FullName, callMessage.MethodName, error);
         }
     }
