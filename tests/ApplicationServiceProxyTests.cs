@@ -54,6 +54,9 @@ namespace CampaignEditor.Tests
 
             Assert.Equal(DataContextState.Open, stateInside);
             Assert.Equal(DataContextState.Committed, StateOf(104));
+
+            AccountWork.Proxy().PassOn(106, inner);
+            Assert.Equal(DataContextState.Committed, StateOf(106));
         }
 
         [Fact]

@@ -106,5 +106,10 @@ namespace CampaignEditor.Tests
             inner.Save(accountId);
             return DataContextManager.Single.GetContext(accountId).State;
         }
+
+        public void PassOn(long accountId, AccountWork inner)
+        {
+            inner.Save(accountId);
+        }
     }
 }

@@ -117,13 +117,13 @@ namespace CampaignEditor.Applications
 
             // アノテーションが付与されていた場合のみのコード
             var noNeedAOP = readKeys.Length == 0 && writeKeys.Length == 0;
-            // This is true when the thread is already inside a proxied call. Only the outermost
-            // call sets up and tears down the data context, so nested calls work in the same
-            // context and transaction.
+            // This is true when the thread is already inside an annotated proxied call. Only the
+            // outermost annotated call sets up and tears down the data context, so nested calls
+            // work in the same context and transaction.
             bool thisExecutableThread;
             lock (_managedThreadIdLock) {
                 thisExecutableThread = _managedThreadId.Contains(Thread.CurrentThread.ManagedThreadId);
-                if (!thisExecutableThread) {
+                if (!thisExecutableThread && !noNeedAOP) {
                     _managedThreadId.Add(Thread.CurrentThread.ManagedThreadId);
                 }
             }
@@ -156,36 +156,48 @@ namespace CampaignEditor.Applications
                 return new ReturnMessage(ex.InnerException, (IMethodCallMessage)msg);
             }
             finally {
-                if (!noNeedAOP) {
+                try {
+                    if (!noNeedAOP) {
+                        try {
+                            // このスレッドで最初に呼び出された場合
+                            if (!thisExecutableThread) {
+                                try {
+                                    // Calls with write resources commit on success and roll back on failure.
+                                    // Read-only calls only close the context.
+                                    if (writeKeys.Length != 0) {
+                                        if (!hasError) {
+                                            DataContextManager.Single.Current.Commit();
+                                        }
+                                        else {
+                                            DataContextManager.Single.Current.Rollback();
+                                        }
+                                    }
+                                    else {
+                                        DataContextManager.Single.Current.Close();
+                                    }
+                                }
+                                finally {
+                                    // The mapping is removed after commit or rollback, even when they
+                                    // throw, so the next outermost call on this thread chooses its
+                                    // account again.
+                                    DataContextManager.Single.RemoveCurrent();
+                                }
+                            }
+                        }
+                        finally {
+                            // リソースの排他ロック解除
+                            _resourceLocker.UnLock(readKeys, writeKeys);
+                        }
+                    }
+                }
+                finally {
                     // このスレッドで最初に呼び出された場合
                     if (!thisExecutableThread) {
-                        // Calls with write resources commit on success and roll back on failure.
-                        // Read-only calls only close the context.
-                        if (writeKeys.Length != 0) {
-                            if (!hasError) {
-                                DataContextManager.Single.Current.Commit();
-                            }
-                            else {
-                                DataContextManager.Single.Current.Rollback();
-                            }
+                        // The thread id is removed only by the call that added it, which is the
+                        // outermost annotated one.
+                        lock (_managedThreadIdLock) {
+                            _managedThreadId.Remove(Thread.CurrentThread.ManagedThreadId);
                         }
-                        else {
-                            DataContextManager.Single.Current.Close();
-                        }
-                        // The mapping is removed after commit or rollback, so the next outermost
-                        // call on this thread chooses its account again.
-                        DataContextManager.Single.RemoveCurrent();
-                    }
-
-                    // リソースの排他ロック解除
-                    _resourceLocker.UnLock(readKeys, writeKeys);
-                }
-                // このスレッドで最初に呼び出された場合
-                if (!thisExecutableThread) {
-                    // The thread id is removed only by the call that added it, which is the
-                    // outermost one.
-                    lock (_managedThreadIdLock) {
-                        _managedThreadId.Remove(Thread.CurrentThread.ManagedThreadId);
                     }
                 }
             }

@@ -25,10 +25,10 @@ namespace CampaignEditor.Applications
         #region メンバー変数
 
         /// <summary>
-        /// Static, so the list is built once per process and shared by every instance; any dates
-        /// filled in stay as they were at first use.
+        /// Built once per instance, and the container hands out a new instance on each request, so
+        /// the dates filled in are those of the instance's first use.
         /// </summary>
-        private static IEnumerable<Data.KeywordInfo> _keywordInfos;
+        private IEnumerable<Data.KeywordInfo> _keywordInfos;
 
         /// <summary>
         /// 置き換えテキスト処理

@@ -34,7 +34,7 @@ namespace CampaignEditor.Data
                 return GetContext(account);
             }
             if (NoAccountContext == null) {
-                NoAccountContext = new DataContext(CancellationToken.None);
+                Interlocked.CompareExchange(ref NoAccountContext, new DataContext(CancellationToken.None), null);
             }
             return NoAccountContext;
         }
@@ -96,6 +96,7 @@ namespace CampaignEditor.Data
 
         public void DisposeAll() {
             _accountsContexts.Values.ForEach(ctx => ctx?.Dispose());
+            NoAccountContext?.Dispose();
         }
     }
 }
