@@ -157,40 +157,35 @@ namespace CampaignEditor.Applications
             }
             finally {
                 try {
-                    if (!noNeedAOP) {
-                        try {
-                            // このスレッドで最初に呼び出された場合
-                            if (!thisExecutableThread) {
-                                try {
-                                    // Calls with write resources commit on success and roll back on failure.
-                                    // Read-only calls only close the context.
-                                    if (writeKeys.Length != 0) {
-                                        if (!hasError) {
-                                            DataContextManager.Single.Current.Commit();
-                                        }
-                                        else {
-                                            DataContextManager.Single.Current.Rollback();
-                                        }
-                                    }
-                                    else {
-                                        DataContextManager.Single.Current.Close();
-                                    }
-                                }
-                                finally {
-                                    // The mapping is removed after commit or rollback, even when they
-                                    // throw, so the next outermost call on this thread chooses its
-                                    // account again.
-                                    DataContextManager.Single.RemoveCurrent();
-                                }
+                    // このスレッドで最初に呼び出された場合
+                    if (!noNeedAOP && !thisExecutableThread) {
+                        // Calls with write resources commit on success and roll back on failure.
+                        // Read-only calls only close the context.
+                        if (writeKeys.Length != 0) {
+                            if (!hasError) {
+                                DataContextManager.Single.Current.Commit();
+                            }
+                            else {
+                                DataContextManager.Single.Current.Rollback();
                             }
                         }
-                        finally {
-                            // リソースの排他ロック解除
-                            _resourceLocker.UnLock(readKeys, writeKeys);
+                        else {
+                            DataContextManager.Single.Current.Close();
                         }
                     }
                 }
                 finally {
+                    if (!noNeedAOP) {
+                        if (!thisExecutableThread) {
+                            // The mapping is removed after commit or rollback, even when they
+                            // throw, so the next outermost call on this thread chooses its
+                            // account again.
+                            DataContextManager.Single.RemoveCurrent();
+                        }
+
+                        // リソースの排他ロック解除
+                        _resourceLocker.UnLock(readKeys, writeKeys);
+                    }
                     // このスレッドで最初に呼び出された場合
                     if (!thisExecutableThread) {
                         // The thread id is removed only by the call that added it, which is the
