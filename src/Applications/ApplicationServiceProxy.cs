@@ -146,14 +146,14 @@ namespace CampaignEditor.Applications
                 }
                 // サービスメソッドを実行して値を返却する
                 return new ReturnMessage(callMessage.MethodBase.Invoke(this._target, callMessage.Args), null,
-                    0, callMessage.LogicalCallContext, (IMethodCallMessage)msg);
+                    0, callMessage.LogicalCallContext, callMessage);
             }
             catch (Exception ex) {
                 LogService.Instance?.ErrorServiceCall(callMessage, ex);
                 hasError = true;
                 // MethodBase.Invoke wraps the service's exception in a TargetInvocationException.
                 // The caller receives the inner exception.
-                return new ReturnMessage(ex.InnerException, (IMethodCallMessage)msg);
+                return new ReturnMessage(ex.InnerException, callMessage);
             }
             finally {
                 try {
