@@ -88,10 +88,9 @@ namespace CampaignEditor.Data
         /// このスレッドに登録されている、操作対象のデータコンテキストの情報をクリアします。
         /// </summary>
         internal void RemoveCurrent() {
-			long t;
             // Only the thread mapping is removed. The account's context stays cached for later
             // calls.
-            _threadsAccount.TryRemove(Thread.CurrentThread.ManagedThreadId, out t);
+            _threadsAccount.TryRemove(Thread.CurrentThread.ManagedThreadId, out _);
         }
 
         public void DisposeAll() {
