@@ -9,7 +9,7 @@ namespace CampaignEditor.Applications
     public class DataResourceKey : IEquatable<DataResourceKey> {
 
         /// <summary>
-        /// 新しいインスタンスを generate します。
+        /// 新しいインスタンスを生成します。
         /// </summary>
         /// <param name="resource"></param>
         public DataResourceKey(DataResource resource) {
