@@ -187,7 +187,7 @@ namespace CampaignEditor.Applications
                         _resourceLocker.UnLock(readKeys, writeKeys);
                     }
                     // このスレッドで最初に呼び出された場合
-                    if (!thisExecutableThread) {
+                    if (!noNeedAOP && !thisExecutableThread) {
                         // The thread id is removed only by the call that added it, which is the
                         // outermost annotated one.
                         lock (_managedThreadIdLock) {
